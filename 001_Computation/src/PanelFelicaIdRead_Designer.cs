@@ -130,7 +130,7 @@ namespace FelicaPointManager {
 
             if (polling == 0) {
                 if(felica.getIDm(out customerId) == 0) {
-                    short returnCode = FPMIOLIBCSV.IOLIBCSV.ReadCustomerId(customerId, ref customerIdNow, ref point, ref registeredCustomerCount);
+                    short returnCode = FPMIOLIBCSV.IOLIBCSV.ReadCustomerId(customerId, out customerIdNow, out point, out registeredCustomerCount);
                     
                     switch (returnCode) {
                         case 0:
@@ -145,7 +145,7 @@ namespace FelicaPointManager {
                                 return;
                             }
                             if (FPMIOLIBCSV.IOLIBCSV.RegistrationCustomerId(customerId) == 0) {
-                                if (FPMIOLIBCSV.IOLIBCSV.ReadCustomerId(customerId, ref customerIdNow, ref point, ref registeredCustomerCount) == 0) {
+                                if (FPMIOLIBCSV.IOLIBCSV.ReadCustomerId(customerId, out customerIdNow, out point, out registeredCustomerCount) == 0) {
                                     labelCustomerId.Text = customerIdNow; labelPoint.Text = point.ToString();
                                     if (!Properties.Settings.Default.SoundOff && File.Exists(waveFilePath)) { PlaySound(waveFilePath); }
                                 }

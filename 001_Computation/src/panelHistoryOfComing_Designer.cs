@@ -71,6 +71,7 @@ namespace FelicaPointManager {
             panelDataGrid.Size = new Size(388, 113);
             panelDataGrid.TabIndex = 17;
 
+            dataGridHistory.AllowUserToAddRows = false;
             dataGridHistory.AllowUserToResizeColumns = false;
             dataGridHistory.AllowUserToResizeRows = false;
             dataGridHistory.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -144,7 +145,7 @@ namespace FelicaPointManager {
 
             if (!customerIdNow.Equals("")) {
                 DataRow dr;
-                short returnCode = IOLIBCSV.ReadHistory(customerIdNow, ref userHistSets);
+                short returnCode = IOLIBCSV.ReadHistory(customerIdNow, out userHistSets);
 
                 switch(returnCode) {
                     case 0:
@@ -152,7 +153,7 @@ namespace FelicaPointManager {
                             dr = ds.Tables["HistorySet"].NewRow();
                             dr[0] = ConvComeDate(userHistSets[userHistSets.Length - counter - 1].nowDateT);
                             dr[1] = ConvDealings(userHistSets[userHistSets.Length - counter - 1].actCode);
-                            dr[2] = userHistSets[userHistSets.Length - counter - 1].usePoint.ToString("###,###,##0");
+                            dr[2] = (userHistSets[userHistSets.Length - counter - 1].addPoint + userHistSets[userHistSets.Length - counter - 1].usePoint).ToString("###,###,##0");
                             ds.Tables["HistorySet"].Rows.Add(dr);
                         }
                         break;
