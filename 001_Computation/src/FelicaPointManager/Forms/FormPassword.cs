@@ -8,7 +8,7 @@ namespace FelicaPointManager
     /// </summary>
     public partial class FormPassword : Form
     {
-        private const string panelName = "管理者パスワード";
+        private const string panelName = "機能設定";
 
         /// <summary>
         /// FormPasswordのコンストラクター
