@@ -61,11 +61,11 @@ namespace FelicaPointManager.Tests
         }
 
         /// <summary>カードをリーダーに置き（"" は置かない）、携帯アイコンをクリックする</summary>
-        protected void Read(panelFelicaIdRead reader, string idm, params Action<Form>[] answers)
+        protected void Read(panelFelicaIdRead reader, string idm)
         {
             File.WriteAllText(Path.Combine(Dir, "card.txt"), idm);
             MethodInfo mouseUp = typeof(panelFelicaIdRead).GetMethod("pictureBoxMobile_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
-            Answer(delegate { mouseUp.Invoke(reader, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }); }, answers);
+            Answer(delegate { mouseUp.Invoke(reader, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) }); });
         }
 
         /// <summary>
