@@ -18,7 +18,6 @@ namespace FelicaPointManager
             this.labelMovePointText = new System.Windows.Forms.Label();
             this.buttonMovePoint = new System.Windows.Forms.Button();
             this.labelReadFelicaId = new System.Windows.Forms.Label();
-            this.labelArrow = new System.Windows.Forms.Label();
             this.panelFelicaIdReadFrom = new FelicaPointManager.panelFelicaIdRead();
             this.panelFelicaIdReadTo = new FelicaPointManager.panelFelicaIdRead();
             this.SuspendLayout();
@@ -55,16 +54,6 @@ namespace FelicaPointManager
             this.labelReadFelicaId.TabIndex = 9;
             this.labelReadFelicaId.Text = "おサイフケータイ、またはFelica対応カードをかざして、携帯アイコンをクリックして下さい。";
             // 
-            // labelArrow
-            // 
-            this.labelArrow.AutoSize = true;
-            this.labelArrow.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.labelArrow.Location = new System.Drawing.Point(222, 111);
-            this.labelArrow.Name = "labelArrow";
-            this.labelArrow.Size = new System.Drawing.Size(26, 19);
-            this.labelArrow.TabIndex = 10;
-            this.labelArrow.Text = "→";
-            // 
             // panelFelicaIdReadFrom
             // 
             this.panelFelicaIdReadFrom.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -89,7 +78,6 @@ namespace FelicaPointManager
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.buttonMovePoint);
-            this.Controls.Add(this.labelArrow);
             this.Controls.Add(this.panelFelicaIdReadTo);
             this.Controls.Add(this.panelFelicaIdReadFrom);
             this.Controls.Add(this.labelReadFelicaId);
@@ -104,7 +92,6 @@ namespace FelicaPointManager
         private System.Windows.Forms.Label labelMovePointText;
         private System.Windows.Forms.Button buttonMovePoint;
         private System.Windows.Forms.Label labelReadFelicaId;
-        private System.Windows.Forms.Label labelArrow;
         private panelFelicaIdRead panelFelicaIdReadFrom;
         private panelFelicaIdRead panelFelicaIdReadTo;
     }
