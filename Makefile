@@ -18,7 +18,7 @@ bin/FelicaPointManager:
 
 test: build
 	rm -rf tests/bin && mkdir -p tests/bin
-	cp bin/FelicaPointManager.exe bin/*.so tests/bin/
+	cp bin/FelicaPointManager bin/FelicaPointManager.exe bin/*.so tests/bin/
 	mcs -sdk:4.8 -target:library -out:tests/bin/FelicaPointManager.Tests.dll \
 		-r:tests/bin/FelicaPointManager.exe $(MONO_LIBS) \
 		-r:/usr/lib/cli/nunit.framework-2.6.3/nunit.framework.dll tests/*.cs

@@ -1,4 +1,7 @@
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -33,6 +36,40 @@ namespace FelicaPointManager.Tests
 
             Answer(delegate { form.Close(); }, Reply(DialogResult.Yes));
             Assert.IsTrue(form.IsDisposed);
+        }
+
+        [Test]
+        public void HelpWithoutPdfShowsError()
+        {
+            Answer(delegate { Find<Button>(form, "buttonHelp").PerformClick(); });
+            Assert.AreEqual("ヘルプを表示できません。", Messages[0]);
+        }
+
+        [Test]
+        public void SecondStartShowsTheFirstAndExits()
+        {
+            // make run と同じく、FelicaPointManager の名前にしたランタイムで起動する
+            ProcessStartInfo start = new ProcessStartInfo(Path.Combine(Dir, "FelicaPointManager"), "FelicaPointManager.exe");
+            start.WorkingDirectory = Dir;
+            start.UseShellExecute = false;
+            start.RedirectStandardError = true;
+            Process first = Process.Start(start);
+            try
+            {
+                Thread.Sleep(2000);
+                Process second = Process.Start(start);
+
+                Assert.IsTrue(second.WaitForExit(10000));
+                StringAssert.Contains("USER32 stand-in: SetForegroundWindow", second.StandardError.ReadToEnd());
+                Assert.IsFalse(first.HasExited);
+            }
+            finally
+            {
+                first.Kill();
+                first.WaitForExit();
+                File.Delete(Path.Combine(Dir, "PointInfo.csv"));
+                File.Delete(Path.Combine(Dir, "HistoryInfo.csv"));
+            }
         }
     }
 }
