@@ -39,6 +39,27 @@ namespace FelicaPointManager.Tests
         }
 
         [Test]
+        public void AddPointsThatCannotRewriteThePointFileReportsAnError()
+        {
+            File.WriteAllText(Path.Combine(Dir, "PointInfo.csv"), "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n\r\n");
+
+            Enter("buttonCustomerIdRead", "customerIdRead", "15", "buttonAddPoint", Reply(DialogResult.Yes));
+
+            Assert.AreEqual("ポイント追加処理にて予期せぬエラーが発生しました。", Messages[Messages.Count - 1]);
+            Assert.AreEqual("0807060504030201,00000001,000000010", Rows("PointInfo.csv")[0]);
+        }
+
+        [Test]
+        public void AddPointsIgnoresATempFileLeftByAnEarlierFailure()
+        {
+            File.WriteAllText(Path.Combine(Dir, "tempFPM"), "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n");
+
+            Enter("buttonCustomerIdRead", "customerIdRead", "15", "buttonAddPoint", Reply(DialogResult.Yes));
+
+            Assert.AreEqual(new[] { "0807060504030201,00000001,000000015" }, Rows("PointInfo.csv"));
+        }
+
+        [Test]
         public void UsePointsTakesTheEnteredPoints()
         {
             RegisterCardWith(20);

@@ -304,7 +304,7 @@ namespace FPMIOLIBCSV
                 StreamReader sr = new StreamReader(
                                   File.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, PNTINFO), FileMode.Open));
                 StreamWriter sw = new StreamWriter(
-                                  File.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, OUTFILE), FileMode.Append));
+                                  File.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, OUTFILE), FileMode.Create));
                 try
                 {
                     StringBuilder sb = new StringBuilder();
@@ -338,6 +338,7 @@ namespace FPMIOLIBCSV
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
                     errFlg = true;
+                    ret = RETERRCD;
                 }
                 finally
                 {
@@ -364,6 +365,7 @@ namespace FPMIOLIBCSV
                 {
                     System.Windows.Forms.MessageBox.Show(ex.Message);
                     errFlg = true;
+                    ret = RETERRCD;
                 }
                 finally
                 {
