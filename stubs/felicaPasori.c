@@ -2,7 +2,8 @@
  * スタンドイン: PaSoRi リーダー (felicaPasori.dll) の代わり。
  * 実機のリーダーは使わず、環境変数 PASORI_CARD が指すファイルを
  * 「リーダーに置かれたカード」として読む。ファイルに16桁の16進数があれば
- * その8バイトがカードの IDm。変数なし・ファイルなし・空ファイルはカードなし。
+ * その8バイトがカードの IDm。ファイルなし・空ファイルはカードなし。
+ * 変数なしはリーダーがつながっていない（pasori_init が失敗する）。
  * Mono は DllImport("felicaPasori.dll") で exe と同じフォルダの
  * libfelicaPasori.so を読み込む。
  */
@@ -21,8 +22,8 @@ pasori *pasori_open(const char *dummy)
 
 int pasori_init(pasori *p)
 {
-    p->connected = 1;
-    return 0;
+    p->connected = getenv("PASORI_CARD") != NULL;
+    return p->connected ? 0 : -1;
 }
 
 void pasori_close(pasori *p)

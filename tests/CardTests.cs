@@ -79,6 +79,17 @@ namespace FelicaPointManager.Tests
         }
 
         [Test]
+        public void ReaderThatIsNotConnectedRaisesTheReaderError()
+        {
+            Environment.SetEnvironmentVariable("PASORI_CARD", null);
+
+            Exception error = Assert.Throws<System.Reflection.TargetInvocationException>(delegate { Read(reader, "0102030405060708"); });
+
+            Assert.IsInstanceOf<FelimsException>(error.InnerException);
+            Assert.IsFalse(File.Exists(Path.Combine(Dir, "PointInfo.csv")));
+        }
+
+        [Test]
         public void NoCardOnTheReaderAsksToHoldOneAndChangesNothing()
         {
             Read(reader, "");

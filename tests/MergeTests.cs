@@ -43,6 +43,21 @@ namespace FelicaPointManager.Tests
         }
 
         [Test]
+        public void MergeThatCannotCreditTheTargetGivesTheSourceItsPointsBack()
+        {
+            string pointInfo = System.IO.Path.Combine(Dir, "PointInfo.csv");
+            System.IO.File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,000000005\r\n");
+            Read(Find<panelFelicaIdRead>(panel, "panelFelicaIdReadFrom"), "0102030405060708");
+            Read(Find<panelFelicaIdRead>(panel, "panelFelicaIdReadTo"), "1112131415161718");
+            System.IO.File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,\r\n");
+
+            Answer(delegate { Find<Button>(panel, "buttonMovePoint").PerformClick(); }, Reply(DialogResult.Yes));
+
+            Assert.AreEqual("ポイント合算処理にて予期せぬエラーが発生しました。", Messages[Messages.Count - 1]);
+            Assert.AreEqual("0807060504030201,00000001,000000010", Rows("PointInfo.csv")[0]);
+        }
+
+        [Test]
         public void MergeRefusesTheSameCardAndASourceWithoutPoints()
         {
             Merge("0102030405060708", "0102030405060708");

@@ -121,7 +121,7 @@ namespace FelicaPointManager {
         private void pictureBoxMobile_MouseUp(object sender, MouseEventArgs e) {
             pictureBoxMobile.BorderStyle = BorderStyle.FixedSingle;
 
-            try { felica = new Felica(); } catch (FelimsException) { felica.Dispose(); throw new FelimsException("panelFelicaIdRead pictureBoxMobile_MouseUp 初期化"); } catch (Exception) { felica.Dispose(); Console.WriteLine(""); }
+            try { felica = new Felica(); } catch (FelimsException) { if (felica != null) felica.Dispose(); throw new FelimsException("panelFelicaIdRead pictureBoxMobile_MouseUp 初期化"); } catch (Exception) { if (felica != null) felica.Dispose(); Console.WriteLine(""); throw new FelimsException("panelFelicaIdRead pictureBoxMobile_MouseUp 初期化"); }
             try { polling=felica.polling(); } catch(Exception) { felica.Dispose(); throw new FelimsException("panelFelicaIdRead pictureBoxMobile_MouseUp polling()"); }
 
             string customerId = "", customerIdNow = "";

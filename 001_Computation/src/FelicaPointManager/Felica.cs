@@ -110,6 +110,12 @@ namespace FelicaLib
         /// </summary>
         public void Dispose()
         {
+			//Felicaのクローズ
+			if( this.felicap != IntPtr.Zero )
+			{
+				felica_free( this.felicap );
+				this.felicap = IntPtr.Zero;
+			}
 			//パソリのクローズ
 			if( this.pasorip != IntPtr.Zero )	
 			{

@@ -242,8 +242,10 @@ namespace FelicaPointManager
                 //トップ画像ファイルにパスを表示
                 this.textBoxCharacterFileName.Text = fileDialog.FileName;
                 //Imageにパスから画像を取得して反映
+                if (this.pictureBoxPreview.Image != null) this.pictureBoxPreview.Image.Dispose();
                 this.pictureBoxPreview.Image = Image.FromFile(fileDialog.FileName);
             }
+            fileDialog.Dispose();
         }
 
         /// <summary>

@@ -579,6 +579,7 @@ namespace FelicaPointManager
             if (File.Exists(pdfpath))
             {
                 Process p = Process.Start(pdfpath);
+                if (p != null) p.Dispose();
             }
             else
             {

@@ -30,6 +30,7 @@ namespace FelicaPointManager
                 return;
             }
             string imageFile = Properties.Settings.Default.imagefile;
+            if (this.pictureBoxTop.Image != null) this.pictureBoxTop.Image.Dispose();
             if ((imageFile.Length > 0) && File.Exists(imageFile))
             {
                 this.pictureBoxTop.Image = Image.FromFile(imageFile);

@@ -66,7 +66,8 @@ namespace FelicaPointManager
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
                 == DialogResult.Yes)
             {
-                if (FPMIOLIBCSV.IOLIBCSV.WritePoint(fromCustomerId, movePoint, 2) == 0
+                short fromRet = FPMIOLIBCSV.IOLIBCSV.WritePoint(fromCustomerId, movePoint, 2);
+                if (fromRet == 0
                     && FPMIOLIBCSV.IOLIBCSV.WritePoint(toCustomerId, movePoint, 3) == 0)
                 {
                     mes = "お客様ID " + fromCustomerId + " の" + movePoint + "ポイントを お客様ID " + toCustomerId + " に合算しました。" +
@@ -75,6 +76,8 @@ namespace FelicaPointManager
                 }
                 else
                 {
+                    //合算先に合算できなかったときは、合算元から引いたポイントを戻す
+                    if (fromRet == 0) FPMIOLIBCSV.IOLIBCSV.WritePoint(fromCustomerId, movePoint, 3);
                     mes = "ポイント合算処理にて予期せぬエラーが発生しました。";
                     MessageBox.Show(mes, panelName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
