@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using FPMIOLIBCSV;
 using NUnit.Framework;
@@ -45,11 +46,11 @@ namespace FelicaPointManager.Tests
         [Test]
         public void MergeThatCannotCreditTheTargetGivesTheSourceItsPointsBack()
         {
-            string pointInfo = System.IO.Path.Combine(Dir, "PointInfo.csv");
-            System.IO.File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,000000005\r\n");
+            string pointInfo = Path.Combine(Dir, "PointInfo.csv");
+            File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,000000005\r\n");
             Read(Find<panelFelicaIdRead>(panel, "panelFelicaIdReadFrom"), "0102030405060708");
             Read(Find<panelFelicaIdRead>(panel, "panelFelicaIdReadTo"), "1112131415161718");
-            System.IO.File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,\r\n");
+            File.WriteAllText(pointInfo, "IDm,お客様ID,ポイント\r\n0807060504030201,00000001,000000010\r\n1817161514131211,00000002,\r\n");
 
             Answer(delegate { Find<Button>(panel, "buttonMovePoint").PerformClick(); }, Reply(DialogResult.Yes));
 
