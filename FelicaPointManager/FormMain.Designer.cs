@@ -37,7 +37,7 @@ namespace FelicaPointManager
             this.labelVersion = new System.Windows.Forms.Label();
             this.buttonCustomerIdRead = new System.Windows.Forms.Button();
             this.buttonHistoryOfComing = new System.Windows.Forms.Button();
-            this.buttonUsePoinht = new System.Windows.Forms.Button();
+            this.buttonUsePoint = new System.Windows.Forms.Button();
             this.buttonMovePoint = new System.Windows.Forms.Button();
             this.buttonConfiguration = new System.Windows.Forms.Button();
             this.buttonHelp = new System.Windows.Forms.Button();
@@ -128,16 +128,16 @@ namespace FelicaPointManager
             this.buttonHistoryOfComing.UseVisualStyleBackColor = true;
             this.buttonHistoryOfComing.Click += new System.EventHandler(this.buttonHistoryOfComing_Click);
             // 
-            // buttonUsePoinht
+            // buttonUsePoint
             // 
-            this.buttonUsePoinht.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.buttonUsePoinht.Location = new System.Drawing.Point(16, 230);
-            this.buttonUsePoinht.Name = "buttonUsePoinht";
-            this.buttonUsePoinht.Size = new System.Drawing.Size(145, 43);
-            this.buttonUsePoinht.TabIndex = 3;
-            this.buttonUsePoinht.Text = "ポイントを使う";
-            this.buttonUsePoinht.UseVisualStyleBackColor = true;
-            this.buttonUsePoinht.Click += new System.EventHandler(this.buttonUsePoint_Click);
+            this.buttonUsePoint.Font = new System.Drawing.Font("ＭＳ Ｐゴシック", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.buttonUsePoint.Location = new System.Drawing.Point(16, 230);
+            this.buttonUsePoint.Name = "buttonUsePoint";
+            this.buttonUsePoint.Size = new System.Drawing.Size(145, 43);
+            this.buttonUsePoint.TabIndex = 3;
+            this.buttonUsePoint.Text = "ポイントを使う";
+            this.buttonUsePoint.UseVisualStyleBackColor = true;
+            this.buttonUsePoint.Click += new System.EventHandler(this.buttonUsePoint_Click);
             // 
             // buttonMovePoint
             // 
@@ -199,7 +199,7 @@ namespace FelicaPointManager
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.buttonConfiguration);
             this.Controls.Add(this.buttonMovePoint);
-            this.Controls.Add(this.buttonUsePoinht);
+            this.Controls.Add(this.buttonUsePoint);
             this.Controls.Add(this.buttonHistoryOfComing);
             this.Controls.Add(this.buttonCustomerIdRead);
             this.Controls.Add(this.labelVersion);
@@ -232,7 +232,7 @@ namespace FelicaPointManager
         private System.Windows.Forms.Label labelVersion;
         private System.Windows.Forms.Button buttonCustomerIdRead;
         private System.Windows.Forms.Button buttonHistoryOfComing;
-        private System.Windows.Forms.Button buttonUsePoinht;
+        private System.Windows.Forms.Button buttonUsePoint;
         private System.Windows.Forms.Button buttonMovePoint;
         private System.Windows.Forms.Button buttonConfiguration;
         private System.Windows.Forms.Button buttonHelp;

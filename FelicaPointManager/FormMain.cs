@@ -125,9 +125,9 @@ namespace FelicaPointManager
             if (c.Length == 1)
             {
                 c[0].Visible = false;
-                buttonUsePoinht.BackColor = Color.Empty;
-                buttonUsePoinht.ForeColor = Color.Empty;
-                buttonUsePoinht.UseVisualStyleBackColor = true;
+                buttonUsePoint.BackColor = Color.Empty;
+                buttonUsePoint.ForeColor = Color.Empty;
+                buttonUsePoint.UseVisualStyleBackColor = true;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)
@@ -184,9 +184,9 @@ namespace FelicaPointManager
             if (c.Length == 1)
             {
                 c[0].Visible = false;
-                buttonUsePoinht.BackColor = Color.Empty;
-                buttonUsePoinht.ForeColor = Color.Empty;
-                buttonUsePoinht.UseVisualStyleBackColor = true;
+                buttonUsePoint.BackColor = Color.Empty;
+                buttonUsePoint.ForeColor = Color.Empty;
+                buttonUsePoint.UseVisualStyleBackColor = true;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)
@@ -243,9 +243,9 @@ namespace FelicaPointManager
             if (c.Length == 1)
             {
                 c[0].Visible = false;
-                buttonUsePoinht.BackColor = Color.Empty;
-                buttonUsePoinht.ForeColor = Color.Empty;
-                buttonUsePoinht.UseVisualStyleBackColor = true;
+                buttonUsePoint.BackColor = Color.Empty;
+                buttonUsePoint.ForeColor = Color.Empty;
+                buttonUsePoint.UseVisualStyleBackColor = true;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)
@@ -303,8 +303,8 @@ namespace FelicaPointManager
             {
                 c[0].Visible = true;
                 pnlNm = "usePoint";
-                buttonUsePoinht.BackColor = Color.DodgerBlue;
-                buttonUsePoinht.ForeColor = Color.White;
+                buttonUsePoint.BackColor = Color.DodgerBlue;
+                buttonUsePoint.ForeColor = Color.White;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)
@@ -361,9 +361,9 @@ namespace FelicaPointManager
             if (c.Length == 1)
             {
                 c[0].Visible = false;
-                buttonUsePoinht.BackColor = Color.Empty;
-                buttonUsePoinht.ForeColor = Color.Empty;
-                buttonUsePoinht.UseVisualStyleBackColor = true;
+                buttonUsePoint.BackColor = Color.Empty;
+                buttonUsePoint.ForeColor = Color.Empty;
+                buttonUsePoint.UseVisualStyleBackColor = true;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)
@@ -430,9 +430,9 @@ namespace FelicaPointManager
             if (c.Length == 1)
             {
                 c[0].Visible = false;
-                buttonUsePoinht.BackColor = Color.Empty;
-                buttonUsePoinht.ForeColor = Color.Empty;
-                buttonUsePoinht.UseVisualStyleBackColor = true;
+                buttonUsePoint.BackColor = Color.Empty;
+                buttonUsePoint.ForeColor = Color.Empty;
+                buttonUsePoint.UseVisualStyleBackColor = true;
             }
             c = Controls.Find("movePoint", false);
             if (c.Length == 1)

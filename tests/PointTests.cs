@@ -64,7 +64,7 @@ namespace FelicaPointManager.Tests
         {
             RegisterCardWith(20);
 
-            Enter("buttonUsePoinht", "usePoint", "5", "buttonUsePoint", Reply(DialogResult.Yes));
+            Enter("buttonUsePoint", "usePoint", "5", "buttonUsePoint", Reply(DialogResult.Yes));
 
             Assert.AreEqual("お客様ID 00000001 から5ポイントを使用します。よろしいですか？", Messages[0]);
             StringAssert.Contains("現在のポイントは15ポイントです。", Messages[1]);
@@ -103,7 +103,7 @@ namespace FelicaPointManager.Tests
         {
             RegisterCardWith(3);
 
-            Enter("buttonUsePoinht", "usePoint", "5", "buttonUsePoint");
+            Enter("buttonUsePoint", "usePoint", "5", "buttonUsePoint");
 
             Assert.AreEqual(new[] { "お客様のポイントが不足しています。\r不足ポイント：2" }, Messages.ToArray());
             Assert.IsFalse(File.Exists(Path.Combine(Dir, "HistoryInfo.csv")));

@@ -18,11 +18,11 @@ namespace FelicaPointManager.Tests
             Assert.IsTrue(form.Controls.Find("menu", false)[0].Visible);
             Assert.AreEqual(Color.DodgerBlue, Find<Button>(form, "buttonMenu").BackColor);
 
-            Control usePoint = ShowPanel("buttonUsePoinht", "usePoint");
+            Control usePoint = ShowPanel("buttonUsePoint", "usePoint");
 
             Assert.IsTrue(usePoint.Visible);
             Assert.IsFalse(form.Controls.Find("menu", false)[0].Visible);
-            Assert.AreEqual(Color.DodgerBlue, Find<Button>(form, "buttonUsePoinht").BackColor);
+            Assert.AreEqual(Color.DodgerBlue, Find<Button>(form, "buttonUsePoint").BackColor);
             Assert.AreNotEqual(Color.DodgerBlue, Find<Button>(form, "buttonMenu").BackColor);
         }
 
