@@ -156,7 +156,7 @@ namespace FelicaLib
 			try
 			{
 				//ポーリング
-				this.felicap= Felica.felica_polling(this.pasorip, 0xffff, 0, 0);
+				this.felicap= Felica.felica_polling(this.pasorip, (ushort)SystemCode.Any, 0, 0);
                 if (this.felicap != IntPtr.Zero)
 				{
 					retcode = RETCODE0;
@@ -208,7 +208,7 @@ namespace FelicaLib
 			{
                 throw new Exception("Felica getIDm " + e.Message);
 			}
-            return 0;
+            return RETCODE0;
 		}
 
 	}
