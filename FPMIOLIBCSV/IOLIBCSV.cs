@@ -37,8 +37,8 @@ namespace FPMIOLIBCSV
         #endregion
 
         #region 内部配列
-        private const string PNTINFO_HEADDER = "IDm,お客様ID,ポイント";
-        private const string HSTINFO_HEADDER = "利用日時,お客様ID,取引,ポイント";
+        private const string PNTINFO_HEADER = "IDm,お客様ID,ポイント";
+        private const string HSTINFO_HEADER = "利用日時,お客様ID,取引,ポイント";
         #endregion
 
         /// <summary>
@@ -65,10 +65,10 @@ namespace FPMIOLIBCSV
 
             try
             {
-                if (true == System.IO.File.Exists(ConvineAppPath(PNTINFO)))
+                if (true == System.IO.File.Exists(CombineAppPath(PNTINFO)))
                 {
                     using (StreamReader sr = new StreamReader(
-                        File.Open(ConvineAppPath(PNTINFO), FileMode.Open)))
+                        File.Open(CombineAppPath(PNTINFO), FileMode.Open)))
                     {
                         try
                         {
@@ -145,12 +145,12 @@ namespace FPMIOLIBCSV
                 {
                     StreamWriter sw = new StreamWriter(
                         File.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, PNTINFO), FileMode.Append));
-                    sw.WriteLine(PNTINFO_HEADDER);
+                    sw.WriteLine(PNTINFO_HEADER);
                     sw.Close();
                 }
 
                 using (StreamReader sr = new StreamReader(
-                       File.Open(ConvineAppPath(PNTINFO), FileMode.Open)))
+                       File.Open(CombineAppPath(PNTINFO), FileMode.Open)))
                 {
                     try
                     {
@@ -268,7 +268,7 @@ namespace FPMIOLIBCSV
             {
                 StreamWriter sw = new StreamWriter(
                     File.Open(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, HSTINFO), FileMode.Append));
-                sw.WriteLine(HSTINFO_HEADDER);
+                sw.WriteLine(HSTINFO_HEADER);
                 sw.Close();
             }
 
@@ -413,10 +413,10 @@ namespace FPMIOLIBCSV
 
             try
             {
-                if (true == System.IO.File.Exists(ConvineAppPath(HSTINFO)))
+                if (true == System.IO.File.Exists(CombineAppPath(HSTINFO)))
                 {
                     using (StreamReader sr = new StreamReader(
-                        File.Open(ConvineAppPath(HSTINFO), FileMode.Open)))
+                        File.Open(CombineAppPath(HSTINFO), FileMode.Open)))
                     {
                         string line;
                         line = sr.ReadLine();
@@ -471,13 +471,10 @@ namespace FPMIOLIBCSV
             return ret;
         }
 
-        private static string ConvineAppPath(
+        private static string CombineAppPath(
             string filePath)
         {
-            string path =
-                System.IO.Path.Combine(
-                    System.AppDomain.CurrentDomain.BaseDirectory, filePath);
-            return path;
+            return System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, filePath);
         }
     }
 }
