@@ -231,7 +231,7 @@ namespace FelicaPointManager
             fileDialog.InitialDirectory = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
             //filter：対象ファイル選択フィルタ
-            fileDialog.Filter = "画像ファイル(" + (filter + (")|" + filter));
+            fileDialog.Filter = "画像ファイル(" + filter + ")|" + filter;
 
             //タイトルを変更
             fileDialog.Title = "画像ファイルを選択して下さい";
