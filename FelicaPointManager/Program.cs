@@ -13,8 +13,7 @@ namespace FelicaPointManager
         [STAThread]
         static void Main()
         {
-            bool bret = MyProcess.ShowPrevProcess();
-            if (bret == true) return;
+            if (MyProcess.ShowPrevProcess()) return;
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
