@@ -177,9 +177,9 @@ namespace FPMIOLIBCSV
 
                 if (false == errFlg)
                 {
-                    int grpId = int.Parse(customerId);
+                    int lastCustId = int.Parse(customerId);
 
-                    string addCustId = string.Format("{0:D8}", ++grpId);
+                    string addCustId = string.Format("{0:D8}", ++lastCustId);
 
                     string addPoint = string.Format("{0:D9}", 0);
 
